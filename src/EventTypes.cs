@@ -1,7 +1,6 @@
 namespace HPDiagnosticCoreLib
 {
-    // The event interfaces that the native diagnostic core calls a sink through, the sinks'
-    // handler delegates and the enums they carry; written from the sinks that use them.
+    // The event interfaces that the native side calls a sink through, and the sinks' handler types.
     public interface _IHPDeviceEnumeratorEvents
     {
         void OnEnumProgress(int a);

@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 
 namespace HPDiagnosticCoreLib
 {
@@ -36,14 +37,20 @@ namespace HPDiagnosticCoreLib
             }
         }
         /// <summary>
-        /// Internal, so only this assembly creates sinks. The cookie starts at 0 and nothing in
-        /// this class changes it.
+        /// Internal, so only this assembly creates sinks. The cookie starts at 0 until Advise sets
+        /// it to the one that the connection point hands back.
         /// </summary>
         internal _IHPDeviceEnumeratorEvents_SinkHelper()
         {
             this.m_dwCookie = 0;
             this.m_OnEnumProgressDelegate = null;
             this.m_OnEnumCompletedDelegate = null;
+        }
+        public static _IHPDeviceEnumeratorEvents_SinkHelper Advise(IConnectionPoint connectionPoint)
+        {
+            _IHPDeviceEnumeratorEvents_SinkHelper sink = new _IHPDeviceEnumeratorEvents_SinkHelper();
+            connectionPoint.Advise(sink, out sink.m_dwCookie);
+            return sink;
         }
     }
     [ClassInterface(ClassInterfaceType.None)]
@@ -76,6 +83,12 @@ namespace HPDiagnosticCoreLib
             this.m_OnDownloadProgressDelegate = null;
             this.m_OnDownloadCompletedDelegate = null;
         }
+        public static _IPrinterInstallationCoreEvents_SinkHelper Advise(IConnectionPoint connectionPoint)
+        {
+            _IPrinterInstallationCoreEvents_SinkHelper sink = new _IPrinterInstallationCoreEvents_SinkHelper();
+            connectionPoint.Advise(sink, out sink.m_dwCookie);
+            return sink;
+        }
     }
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
@@ -105,6 +118,12 @@ namespace HPDiagnosticCoreLib
             this.m_dwCookie = 0;
             this.m_OnEnumerationProgressDelegate = null;
             this.m_OnEnumerationCompletedDelegate = null;
+        }
+        public static _IDeviceEnumeratorEvents_SinkHelper Advise(IConnectionPoint connectionPoint)
+        {
+            _IDeviceEnumeratorEvents_SinkHelper sink = new _IDeviceEnumeratorEvents_SinkHelper();
+            connectionPoint.Advise(sink, out sink.m_dwCookie);
+            return sink;
         }
     }
     [TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -137,6 +156,12 @@ namespace HPDiagnosticCoreLib
             this.m_OnNetworkChangedDelegate = null;
             this.m_OnInternetConnChangedDelegate = null;
         }
+        public static _INetworkInfoEvents_SinkHelper Advise(IConnectionPoint connectionPoint)
+        {
+            _INetworkInfoEvents_SinkHelper sink = new _INetworkInfoEvents_SinkHelper();
+            connectionPoint.Advise(sink, out sink.m_dwCookie);
+            return sink;
+        }
     }
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -160,6 +185,12 @@ namespace HPDiagnosticCoreLib
         {
             this.m_dwCookie = 0;
             this.m_OnActionCompletedDelegate = null;
+        }
+        public static _IHardwareDiagnosticCoreEvents_SinkHelper Advise(IConnectionPoint connectionPoint)
+        {
+            _IHardwareDiagnosticCoreEvents_SinkHelper sink = new _IHardwareDiagnosticCoreEvents_SinkHelper();
+            connectionPoint.Advise(sink, out sink.m_dwCookie);
+            return sink;
         }
     }
 }
