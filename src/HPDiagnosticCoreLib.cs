@@ -20,13 +20,13 @@ namespace HPDiagnosticCoreLib
         public _IHPDeviceEnumeratorEvents_OnEnumProgressEventHandler m_OnEnumProgressDelegate;
         public _IHPDeviceEnumeratorEvents_OnEnumCompletedEventHandler m_OnEnumCompletedDelegate;
         public int m_dwCookie;
-        public void OnEnumProgress(int a)
+        public void OnEnumProgress(int progress)
         {
             // With no handler assigned, the native callback is dropped silently. The check also
             // keeps a NullReferenceException from reaching the native caller as a failed call.
             if (m_OnEnumProgressDelegate != null)
             {
-                this.m_OnEnumProgressDelegate(a);
+                this.m_OnEnumProgressDelegate(progress);
             }
         }
         public void OnEnumCompleted()
@@ -62,12 +62,12 @@ namespace HPDiagnosticCoreLib
         public _IPrinterInstallationCoreEvents_OnDownloadProgressEventHandler m_OnDownloadProgressDelegate;
         public _IPrinterInstallationCoreEvents_OnDownloadCompletedEventHandler m_OnDownloadCompletedDelegate;
         public int m_dwCookie;
-        public void OnDownloadProgress(int a)
+        public void OnDownloadProgress(int progress)
         {
             // Same rule as the other sinks: when no handler is set, the progress value is lost.
             if (m_OnDownloadProgressDelegate != null)
             {
-                this.m_OnDownloadProgressDelegate(a);
+                this.m_OnDownloadProgressDelegate(progress);
             }
         }
         public void OnDownloadCompleted()
@@ -99,11 +99,11 @@ namespace HPDiagnosticCoreLib
         public _IDeviceEnumeratorEvents_OnEnumerationProgressEventHandler m_OnEnumerationProgressDelegate;
         public _IDeviceEnumeratorEvents_OnEnumerationCompletedEventHandler m_OnEnumerationCompletedDelegate;
         public int m_dwCookie;
-        public void OnEnumerationProgress(int a)
+        public void OnEnumerationProgress(int progress)
         {
             if (m_OnEnumerationProgressDelegate != null)
             {
-                this.m_OnEnumerationProgressDelegate(a);
+                this.m_OnEnumerationProgressDelegate(progress);
             }
         }
         public void OnEnumerationCompleted()
@@ -136,18 +136,18 @@ namespace HPDiagnosticCoreLib
         /// <summary>
         /// The connection type is forwarded as received, with no mapping or range check.
         /// </summary>
-        public void OnNetworkChanged(NETWORK_CONN_TYPE a)
+        public void OnNetworkChanged(NETWORK_CONN_TYPE connectionType)
         {
             if (m_OnNetworkChangedDelegate != null)
             {
-                this.m_OnNetworkChangedDelegate(a);
+                this.m_OnNetworkChangedDelegate(connectionType);
             }
         }
-        public void OnInternetConnChanged(INTERNET_CONNECT a)
+        public void OnInternetConnChanged(INTERNET_CONNECT internetConnect)
         {
             if (m_OnInternetConnChangedDelegate != null)
             {
-                this.m_OnInternetConnChangedDelegate(a);
+                this.m_OnInternetConnChangedDelegate(internetConnect);
             }
         }
         internal _INetworkInfoEvents_SinkHelper()
@@ -174,11 +174,11 @@ namespace HPDiagnosticCoreLib
         /// <summary>
         /// The int argument is passed through unchanged, and its meaning is not interpreted here.
         /// </summary>
-        public void OnActionCompleted(int a)
+        public void OnActionCompleted(int result)
         {
             if (m_OnActionCompletedDelegate != null)
             {
-                this.m_OnActionCompletedDelegate(a);
+                this.m_OnActionCompletedDelegate(result);
             }
         }
         internal _IHardwareDiagnosticCoreEvents_SinkHelper()
